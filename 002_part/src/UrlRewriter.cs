@@ -31,12 +31,12 @@ public class UrlRewriter:System.Web.IHttpModule
         {
             HttpApplication httpApp = sender as HttpApplication;
             HttpContext currentContext = httpApp.Context;
-            string x = currentContext.Request.RawUrl;
+            string x = currentContext.Request.Path;
             int pAllcate = x.LastIndexOf('/') + 1;
             x = x.Substring(pAllcate).ToLower();
 
 
-            Regex regex = new Regex("list-(\\d+)-(\\d+)((.aspx||.html)*)");
+            Regex regex = new Regex("^list-(\\d+)-(\\d+)((\\.aspx||\\.html)*)$");
             Match m = regex.Match(x);
             //判断－－－－－－－－－－－－－－－－1
             if (regex.IsMatch(x))
@@ -46,7 +46,7 @@ public class UrlRewriter:System.Web.IHttpModule
                 currentContext.RewritePath("list.aspx?classID=" + classID + "&Page=" + page);
             }
 
-            Regex regex1 = new Regex("view-(\\d+)((.aspx||.html)*)");
+            Regex regex1 = new Regex("^view-(\\d+)((\\.aspx||\\.html)*)$");
             Match m1 = regex1.Match(x);
             //判断－－－－－－－－－－－－－－－－2
             if (regex1.IsMatch(x))
@@ -54,7 +54,7 @@ public class UrlRewriter:System.Web.IHttpModule
                 string ID = m1.Groups[1].Value;
                 currentContext.RewritePath("view.aspx?ID=" + ID);
             }
-            Regex regex2 = new Regex("feedback-(\\d+)((.aspx||.html)*)");
+            Regex regex2 = new Regex("^feedback-(\\d+)((\\.aspx||\\.html)*)$");
             Match m2 = regex2.Match(x);
             //判断 3
             if (regex2.IsMatch(x))
