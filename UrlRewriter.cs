@@ -31,35 +31,35 @@ public class UrlRewriter:System.Web.IHttpModule
         {
             HttpApplication httpApp = sender as HttpApplication;
             HttpContext currentContext = httpApp.Context;
-            string x = currentContext.Request.Path;
-            int pAllcate = x.LastIndexOf('/') + 1;
-            x = x.Substring(pAllcate).ToLower();
+            string path = currentContext.Request.Path;
+            int nameStart = path.LastIndexOf('/') + 1;
+            path = path.Substring(nameStart).ToLower();
 
 
-            Regex regex = new Regex("^list-(\\d+)-(\\d+)((\\.aspx||\\.html)*)$");
-            Match m = regex.Match(x);
+            Regex listRegex = new Regex("^list-(\\d+)-(\\d+)((\\.aspx||\\.html)*)$");
+            Match listMatch = listRegex.Match(path);
             //判断－－－－－－－－－－－－－－－－1
-            if (regex.IsMatch(x))
+            if (listRegex.IsMatch(path))
             {
-                string classID = m.Groups[1].Value;
-                string page = m.Groups[2].Value;
+                string classID = listMatch.Groups[1].Value;
+                string page = listMatch.Groups[2].Value;
                 currentContext.RewritePath("list.aspx?classID=" + classID + "&Page=" + page);
             }
 
-            Regex regex1 = new Regex("^view-(\\d+)((\\.aspx||\\.html)*)$");
-            Match m1 = regex1.Match(x);
+            Regex viewRegex = new Regex("^view-(\\d+)((\\.aspx||\\.html)*)$");
+            Match viewMatch = viewRegex.Match(path);
             //判断－－－－－－－－－－－－－－－－2
-            if (regex1.IsMatch(x))
+            if (viewRegex.IsMatch(path))
             {
-                string ID = m1.Groups[1].Value;
+                string ID = viewMatch.Groups[1].Value;
                 currentContext.RewritePath("view.aspx?ID=" + ID);
             }
-            Regex regex2 = new Regex("^feedback-(\\d+)((\\.aspx||\\.html)*)$");
-            Match m2 = regex2.Match(x);
+            Regex feedbackRegex = new Regex("^feedback-(\\d+)((\\.aspx||\\.html)*)$");
+            Match feedbackMatch = feedbackRegex.Match(path);
             //判断 3
-            if (regex2.IsMatch(x))
+            if (feedbackRegex.IsMatch(path))
             {
-                string Page = m2.Groups[1].Value;
+                string Page = feedbackMatch.Groups[1].Value;
                 currentContext.RewritePath("feedBack.aspx?Page=" + Page);
             }
 
