@@ -1,6 +1,5 @@
 using System;
 using System.Web;
-using System.Web.Caching;
 using System.Text.RegularExpressions;
 
 public class UrlRewriter:System.Web.IHttpModule
